@@ -23,17 +23,19 @@ internal class Restarter
 	{
 		try
 		{
-			Process process = new Process();
-			// Relative name, so the server must be in the current working folder; otherwise Start
-			// throws and the catch branch reports it.
-			process.StartInfo.FileName = "NovaEMU.exe";
-			process.Start();
-			process.WaitForExit();
-			Console.ForegroundColor = ConsoleColor.Red;
-			Console.WriteLine(DateTime.Now.ToString() + " > Crash ou fermeture ! Redemarrage..");
-			Console.Beep();
-			// Each exit calls this method again, so the server is relaunched with no limit.
-			StartHolo();
+			// Each exit goes round this loop again, so the server is relaunched with no limit.
+			while (true)
+			{
+				Process process = new Process();
+				// Relative name, so the server must be in the current working folder; otherwise Start
+				// throws and the catch branch reports it.
+				process.StartInfo.FileName = "NovaEMU.exe";
+				process.Start();
+				process.WaitForExit();
+				Console.ForegroundColor = ConsoleColor.Red;
+				Console.WriteLine(DateTime.Now.ToString() + " > Crash ou fermeture ! Redemarrage..");
+				Console.Beep();
+			}
 		}
 		catch
 		{
