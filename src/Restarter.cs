@@ -32,6 +32,7 @@ internal class Restarter
 				process.StartInfo.FileName = "NovaEMU.exe";
 				process.Start();
 				process.WaitForExit();
+				process.Dispose();
 				Console.ForegroundColor = ConsoleColor.Red;
 				Console.WriteLine(DateTime.Now.ToString() + " > Crash ou fermeture ! Redemarrage..");
 				Console.Beep();
