@@ -38,11 +38,12 @@ internal class Restarter
 				Console.Beep();
 			}
 		}
-		catch
+		catch (Exception exception)
 		{
 			Console.ForegroundColor = ConsoleColor.Red;
 			Console.Beep();
 			Console.WriteLine(DateTime.Now.ToString() + " > NovaEMU.exe n'a pas été trouvé dans le dossié !!  Placez 'Ce restarter' dans le même dossié où NovaEmulator.exe est placé !!!");
+			Console.WriteLine(exception.Message);
 		}
 		// Reached only after the catch, because the try branch never returns; loops forever so the
 		// window stays open.
